@@ -1,0 +1,43 @@
+// Stand-in for the card's native bridge (Keysight.KtS5040x.Bridge): the card is a device, so this
+// plays it, keeping its state in memory. This file holds the card itself and the bridge's enums.
+using System;
+
+namespace Keysight.KtS5040x.Bridge
+{
+	/// <summary> Severity of the messages in the card's log. </summary>
+	public enum LogLevelEx
+	{
+		Error,
+		Warning,
+		Info,
+		Debug
+	}
+
+	/// <summary> The events that the card knows. </summary>
+	public enum ModuleEventEx
+	{
+		SequenceStart,
+		SequenceEnd,
+		Marker
+	}
+
+	/// <summary> State of a recording playback. </summary>
+	public enum PlaybackStatusEx
+	{
+		Idle,
+		Done,
+		TimedOut,
+		Stopped
+	}
+
+	/// <summary> The stand-in card: one bridge object for each node of the driver's tree. </summary>
+	public class KtS5040xExResource
+	{
+		public readonly KtS5040xExResourceLicensing Licensing_ = new KtS5040xExResourceLicensing();
+		public readonly KtS5040xExResourceLogging Logging_ = new KtS5040xExResourceLogging();
+		public readonly KtS5040xExResourceRecording Recording_ = new KtS5040xExResourceRecording();
+		public readonly KtS5040xExResourceRegister Register_ = new KtS5040xExResourceRegister();
+		public readonly KtS5040xExResourceSequencer Sequencer_ = new KtS5040xExResourceSequencer();
+		public readonly KtS5040xExStreamTesterCollection StreamTesters_ = new KtS5040xExStreamTesterCollection();
+	}
+}
