@@ -1,33 +1,81 @@
-// Stand-in for the card's native bridge (Keysight.KtS5040x.Bridge): the card's record queue.
+// Stand-in for the card's native bridge (Keysight.KtS5040x.Bridge): the card's record queue, kept as
+// plain text lines. There is no card to wait on, so a playback pass takes the sum of its stalls.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace Keysight.KtS5040x.Bridge
 {
-	/// <summary> The card's record queue. </summary>
+	/// <summary> The card's record queue: one line of text a record. </summary>
 	public class KtS5040xExResourceRecording
 	{
-		public string Buffer { get { throw new NotImplementedException(); } }
+		private List<string> _records = new List<string>();
+		private PlaybackStatusEx _status = PlaybackStatusEx.Idle;
+		private int _iterationsPlayed;
 
-		public bool Enabled { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+		public string Buffer { get { return string.Join( Environment.NewLine, _records ); } }
 
-		public void Load( string path ) { throw new NotImplementedException(); }
+		public bool Enabled { get; set; }
 
-		public void Save( string path ) { throw new NotImplementedException(); }
+		public void Load( string path )
+		{
+			_records = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).ToList();
+		}
 
-		public void Stall( Double delay ) { throw new NotImplementedException(); }
+		public void Save( string path )
+		{
+			File.WriteAllLines( path, _records );
+		}
 
-		public void Start( Int32 iterations, Int32 timeout ) { throw new NotImplementedException(); }
+		public void Stall( Double delay )
+		{
+			Record( "Stall", delay );
+		}
 
-		public void Stop() { throw new NotImplementedException(); }
+		/// <summary> Plays the queue: the passes that are over within the timeout (ms) are played. </summary>
+		public void Start( Int32 iterations, Int32 timeout )
+		{
+			decimal pass = _records.Select( r => r.Split( ' ' ) ).Where( w => w[0] == "Stall" ).Sum( w => decimal.Parse( w[1], NumberStyles.Float, CultureInfo.InvariantCulture ) );
+			_iterationsPlayed = pass == 0 ? iterations : (int)Math.Min( iterations, Math.Floor( timeout / 1000m / pass ) );
+			_status = _iterationsPlayed == iterations ? PlaybackStatusEx.Done : PlaybackStatusEx.TimedOut;
+		}
 
-		public void Synchronize() { throw new NotImplementedException(); }
+		public void Stop()
+		{
+			_status = PlaybackStatusEx.Stopped;
+		}
 
-		public void WaitForEvent( ModuleEventEx eventId, Int32 timeout ) { throw new NotImplementedException(); }
+		public void Synchronize()
+		{
+			Record( "Synchronize" );
+		}
 
-		public void WaitForRead( Int32 offset, Int32 anyMask, Int32 matchMask, Int32 matchValue ) { throw new NotImplementedException(); }
+		public void WaitForEvent( ModuleEventEx eventId, Int32 timeout )
+		{
+			Record( "WaitForEvent", eventId, timeout );
+		}
 
-		public PlaybackStatusEx WaitUntilDone( Int32 timeout, out Int32 currentIteration ) { throw new NotImplementedException(); }
+		public void WaitForRead( Int32 offset, Int32 anyMask, Int32 matchMask, Int32 matchValue )
+		{
+			Record( "WaitForRead", offset, anyMask, matchMask, matchValue );
+		}
 
-		public void Clear() { throw new NotImplementedException(); }
+		public PlaybackStatusEx WaitUntilDone( Int32 timeout, out Int32 currentIteration )
+		{
+			currentIteration = _iterationsPlayed;
+			return _status;
+		}
+
+		public void Clear()
+		{
+			_records.Clear();
+		}
+
+		private void Record( string call, params object[] arguments )
+		{
+			_records.Add( string.Join( " ", new[] { call }.Concat( arguments.Select( a => Convert.ToString( a, CultureInfo.InvariantCulture ) ) ) ) );
+		}
 	}
 }
