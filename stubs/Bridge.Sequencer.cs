@@ -1,49 +1,198 @@
 // Stand-in for the card's native bridge (Keysight.KtS5040x.Bridge): the card's sequencer memory and
-// its generating channel.
+// its generating channel. Waveforms and sequences are kept in memory under handles; there is no
+// signal to generate, so a burst is played at once.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace Keysight.KtS5040x.Bridge
 {
 	/// <summary> The card's sequencer: waveforms and sequences in card memory. </summary>
 	public class KtS5040xExResourceSequencer
 	{
+		/// <summary> The card's memory, in samples. </summary>
+		private const long Memory = 1 << 20;
+
+		private sealed class Entry
+		{
+			public string Name;
+			public double[] Samples;
+			public List<string> Statements;
+		}
+
 		public readonly KtS5040xExResourceSequencerBuilder Builder_ = new KtS5040xExResourceSequencerBuilder();
-		public readonly KtS5040xExResourceSequencerChannel Channel_ = new KtS5040xExResourceSequencerChannel();
+		public readonly KtS5040xExResourceSequencerChannel Channel_;
 
-		public long AvailableMemory { get { throw new NotImplementedException(); } }
+		private readonly SortedDictionary<int, Entry> _entries = new SortedDictionary<int, Entry>();
+		private int _lastHandle;
 
-		public string SequenceCatalog { get { throw new NotImplementedException(); } }
+		public KtS5040xExResourceSequencer()
+		{
+			Channel_ = new KtS5040xExResourceSequencerChannel( this );
+		}
 
-		public string WaveformCatalog { get { throw new NotImplementedException(); } }
+		public long AvailableMemory
+		{
+			get { return Memory - _entries.Values.Where( e => e.Samples != null ).Sum( e => (long)e.Samples.Length ); }
+		}
 
-		public void AddWaveformSegment( string path, string segmentName, Int64 maxLength, Int32[] channels, Boolean forceSingleSegment ) { throw new NotImplementedException(); }
+		public string SequenceCatalog { get { return Catalog( true ); } }
 
-		public void AddSequence( string path, string sequenceName ) { throw new NotImplementedException(); }
+		public string WaveformCatalog { get { return Catalog( false ); } }
 
-		public Int32 GetSequenceNestingDepth( Int32 handle ) { throw new NotImplementedException(); }
+		/// <summary> Reads a waveform file, one sample a line, into card memory. </summary>
+		public void AddWaveformSegment( string path, string segmentName, Int64 maxLength, Int32[] channels, Boolean forceSingleSegment )
+		{
+			double[] samples = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).Select( l => double.Parse( l, CultureInfo.InvariantCulture ) ).ToArray();
+			if ( samples.Length > maxLength || samples.Length > AvailableMemory )
+			{
+				throw new ArgumentException( "Waveform " + segmentName + " has " + samples.Length + " samples, more than its maximum length " + maxLength + " or the free memory " + AvailableMemory );
+			}
+			_entries.Add( ++_lastHandle, new Entry { Name = segmentName, Samples = samples } );
+		}
 
-		public Int64 GetWaveformSampleCount( Int32 handle ) { throw new NotImplementedException(); }
+		public void AddSequence( string path, string sequenceName )
+		{
+			_entries.Add( ++_lastHandle, new Entry { Name = sequenceName, Statements = KtS5040xExResourceSequencerBuilder.ReadSequence( path ) } );
+		}
 
-		public void RemoveEntry( Int32 handle ) { throw new NotImplementedException(); }
+		public Int32 GetSequenceNestingDepth( Int32 handle )
+		{
+			int depth = 0;
+			int deepest = 0;
+			foreach ( string kind in Sequence( handle ).Select( s => s.Split( ' ' )[0] ) )
+			{
+				if ( kind == "LoopBegin" )
+				{
+					deepest = Math.Max( deepest, ++depth );
+				}
+				else if ( kind == "LoopEnd" )
+				{
+					depth--;
+				}
+			}
+			return deepest;
+		}
+
+		public Int64 GetWaveformSampleCount( Int32 handle )
+		{
+			return Find( handle, false ).Samples.Length;
+		}
+
+		public void RemoveEntry( Int32 handle )
+		{
+			if ( !_entries.Remove( handle ) )
+			{
+				throw new ArgumentException( "Unknown handle: " + handle );
+			}
+		}
+
+		/// <summary> Gets the statements of the sequence under the handle. </summary>
+		internal List<string> Sequence( int handle )
+		{
+			return Find( handle, true ).Statements;
+		}
+
+		private Entry Find( int handle, bool sequence )
+		{
+			Entry entry;
+			if ( !_entries.TryGetValue( handle, out entry ) || ( entry.Statements != null ) != sequence )
+			{
+				throw new ArgumentException( "Unknown " + ( sequence ? "sequence" : "waveform" ) + " handle: " + handle );
+			}
+			return entry;
+		}
+
+		private string Catalog( bool sequences )
+		{
+			return string.Join( ",", _entries.Where( e => ( e.Value.Statements != null ) == sequences ).Select( e => e.Key + ":" + e.Value.Name ) );
+		}
 	}
 
 	/// <summary> The card's generating channel. </summary>
 	public class KtS5040xExResourceSequencerChannel
 	{
-		public void AbortGeneration() { throw new NotImplementedException(); }
+		private readonly KtS5040xExResourceSequencer _sequencer;
+		private List<string> _sequence;
+		private int _burstCount = 1;
+		private bool _continuousMode;
+		private bool _halted = true;
+		private bool _busy;
+		private bool _error;
+		private string _state = "Halted";
+		private long _pc;
 
-		public Int32 GetBurstCount() { throw new NotImplementedException(); }
+		internal KtS5040xExResourceSequencerChannel( KtS5040xExResourceSequencer sequencer )
+		{
+			_sequencer = sequencer;
+		}
 
-		public Boolean GetContinuousMode() { throw new NotImplementedException(); }
+		public void AbortGeneration()
+		{
+			SetStatus( true, false, false, "Halted", _pc );
+		}
 
-		public void InitiateGeneration() { throw new NotImplementedException(); }
+		public Int32 GetBurstCount()
+		{
+			return _burstCount;
+		}
 
-		public void Load( int handle ) { throw new NotImplementedException(); }
+		public Boolean GetContinuousMode()
+		{
+			return _continuousMode;
+		}
 
-		public void SetBurstCount( Int32 count ) { throw new NotImplementedException(); }
+		/// <summary> Runs until aborted in continuous mode, else plays the burst at once and halts. </summary>
+		public void InitiateGeneration()
+		{
+			if ( _sequence == null )
+			{
+				SetStatus( false, false, true, "Error", 0 );
+			}
+			else if ( _continuousMode )
+			{
+				SetStatus( false, true, false, "Running", 0 );
+			}
+			else
+			{
+				SetStatus( true, false, false, "Halted", _sequence.Count );
+			}
+		}
 
-		public void SetContinuousMode( Boolean enable ) { throw new NotImplementedException(); }
+		public void Load( int handle )
+		{
+			_sequence = _sequencer.Sequence( handle );
+		}
 
-		public int GetStatus( out bool halted, out bool busy, out bool error, out string state, out long pc ) { throw new NotImplementedException(); }
+		public void SetBurstCount( Int32 count )
+		{
+			_burstCount = count;
+		}
+
+		public void SetContinuousMode( Boolean enable )
+		{
+			_continuousMode = enable;
+		}
+
+		public int GetStatus( out bool halted, out bool busy, out bool error, out string state, out long pc )
+		{
+			halted = _halted;
+			busy = _busy;
+			error = _error;
+			state = _state;
+			pc = _pc;
+			return _error ? -1 : 0;
+		}
+
+		private void SetStatus( bool halted, bool busy, bool error, string state, long pc )
+		{
+			_halted = halted;
+			_busy = busy;
+			_error = error;
+			_state = state;
+			_pc = pc;
+		}
 	}
 }
