@@ -21,7 +21,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void Load( string path )
 		{
-			_records = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).ToList();
+			_records = CardText.ReadLines( path );
 		}
 
 		public void Save( string path )
@@ -31,7 +31,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void Stall( Double delay )
 		{
-			Record( "Stall", delay );
+			_records.Add( CardText.Line( "Stall", delay ) );
 		}
 
 		/// <summary> Plays the queue: the passes that are over within the timeout (ms) are played. </summary>
@@ -49,17 +49,17 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void Synchronize()
 		{
-			Record( "Synchronize" );
+			_records.Add( CardText.Line( "Synchronize" ) );
 		}
 
 		public void WaitForEvent( ModuleEventEx eventId, Int32 timeout )
 		{
-			Record( "WaitForEvent", eventId, timeout );
+			_records.Add( CardText.Line( "WaitForEvent", eventId, timeout ) );
 		}
 
 		public void WaitForRead( Int32 offset, Int32 anyMask, Int32 matchMask, Int32 matchValue )
 		{
-			Record( "WaitForRead", offset, anyMask, matchMask, matchValue );
+			_records.Add( CardText.Line( "WaitForRead", offset, anyMask, matchMask, matchValue ) );
 		}
 
 		public PlaybackStatusEx WaitUntilDone( Int32 timeout, out Int32 currentIteration )
@@ -71,11 +71,6 @@ namespace Keysight.KtS5040x.Bridge
 		public void Clear()
 		{
 			_records.Clear();
-		}
-
-		private void Record( string call, params object[] arguments )
-		{
-			_records.Add( string.Join( " ", new[] { call }.Concat( arguments.Select( a => Convert.ToString( a, CultureInfo.InvariantCulture ) ) ) ) );
 		}
 	}
 }

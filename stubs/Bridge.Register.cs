@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 
 namespace Keysight.KtS5040x.Bridge
@@ -34,7 +33,7 @@ namespace Keysight.KtS5040x.Bridge
 		public string ExecuteScript( string filePath )
 		{
 			List<string> reads = new List<string>();
-			foreach ( string line in File.ReadAllLines( filePath ).Where( l => l.Trim().Length > 0 ) )
+			foreach ( string line in CardText.ReadLines( filePath ) )
 			{
 				string[] words = line.Split( ' ', StringSplitOptions.RemoveEmptyEntries );
 				if ( words[0] == "write" && words.Length == 4 )
@@ -140,7 +139,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void CreateRegisters( string filePath )
 		{
-			foreach ( string line in File.ReadAllLines( filePath ).Select( l => l.Trim() ).Where( l => l.Length > 0 && !l.StartsWith( "#" ) ) )
+			foreach ( string line in CardText.ReadLines( filePath ).Where( l => !l.StartsWith( "#" ) ) )
 			{
 				string[] words = line.Split( ' ', StringSplitOptions.RemoveEmptyEntries );
 				Register register = new Register { Group = words[0], Name = words[1] };

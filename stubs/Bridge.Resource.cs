@@ -1,6 +1,10 @@
 // Stand-in for the card's native bridge (Keysight.KtS5040x.Bridge): the card is a device, so this
 // plays it, keeping its state in memory. This file holds the card itself and the bridge's enums.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace Keysight.KtS5040x.Bridge
 {
@@ -28,6 +32,22 @@ namespace Keysight.KtS5040x.Bridge
 		Done,
 		TimedOut,
 		Stopped
+	}
+
+	/// <summary> The plain text that the card reads and writes: files of lines, and lines of words. </summary>
+	internal static class CardText
+	{
+		/// <summary> Reads a file's lines, trimmed, leaving out blank ones. </summary>
+		internal static List<string> ReadLines( string path )
+		{
+			return File.ReadAllLines( path ).Select( l => l.Trim() ).Where( l => l.Length > 0 ).ToList();
+		}
+
+		/// <summary> Makes a line of a name and its arguments, separated by spaces. </summary>
+		internal static string Line( string name, params object[] arguments )
+		{
+			return string.Join( " ", new[] { name }.Concat( arguments.Select( a => Convert.ToString( a, CultureInfo.InvariantCulture ) ) ) );
+		}
 	}
 
 	/// <summary> The stand-in card: one bridge object for each node of the driver's tree. </summary>

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 
 namespace Keysight.KtS5040x.Bridge
@@ -45,7 +44,7 @@ namespace Keysight.KtS5040x.Bridge
 		/// <summary> Reads a waveform file, one sample a line, into card memory. </summary>
 		public void AddWaveformSegment( string path, string segmentName, Int64 maxLength, Int32[] channels, Boolean forceSingleSegment )
 		{
-			double[] samples = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).Select( l => double.Parse( l, CultureInfo.InvariantCulture ) ).ToArray();
+			double[] samples = CardText.ReadLines( path ).Select( l => double.Parse( l, CultureInfo.InvariantCulture ) ).ToArray();
 			if ( samples.Length > maxLength || samples.Length > AvailableMemory )
 			{
 				throw new ArgumentException( "Waveform " + segmentName + " has " + samples.Length + " samples, more than its maximum length " + maxLength + " or the free memory " + AvailableMemory );
@@ -55,7 +54,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void AddSequence( string path, string sequenceName )
 		{
-			_entries.Add( ++_lastHandle, new Entry { Name = sequenceName, Statements = KtS5040xExResourceSequencerBuilder.ReadSequence( path ) } );
+			_entries.Add( ++_lastHandle, new Entry { Name = sequenceName, Statements = CardText.ReadLines( path ) } );
 		}
 
 		public Int32 GetSequenceNestingDepth( Int32 handle )

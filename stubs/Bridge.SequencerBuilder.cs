@@ -3,7 +3,6 @@
 // file's line.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 
 namespace Keysight.KtS5040x.Bridge
@@ -16,12 +15,6 @@ namespace Keysight.KtS5040x.Bridge
 
 		private string _name;
 		private List<string> _statements = new List<string>();
-
-		/// <summary> Reads a sequence file, one statement a line. </summary>
-		internal static List<string> ReadSequence( string path )
-		{
-			return File.ReadAllLines( path ).Select( l => l.Trim() ).Where( l => l.Length > 0 ).ToList();
-		}
 
 		public void Create( string name )
 		{
@@ -76,7 +69,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void Load( string path )
 		{
-			_statements = ReadSequence( path );
+			_statements = CardText.ReadLines( path );
 		}
 
 		public void Move( Int32 statementIndex, Int32 offset )
@@ -203,7 +196,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		private void Insert( int statementIndex, string kind, params object[] arguments )
 		{
-			_statements.Insert( statementIndex, string.Join( " ", new[] { kind }.Concat( arguments ) ) );
+			_statements.Insert( statementIndex, CardText.Line( kind, arguments ) );
 		}
 
 		/// <summary> Reads the argument at the position from a statement of one of the kinds. </summary>
