@@ -1,5 +1,6 @@
 // Stand-in for the card's native bridge (Keysight.KtS5040x.Bridge): the card is a device, so this
-// plays it, keeping its state in memory. This file holds the card itself and the bridge's enums.
+// plays it, keeping its state in memory. This file holds the card itself, the bridge's enums and the
+// plain text helpers of its other files.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
