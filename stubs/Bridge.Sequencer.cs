@@ -117,9 +117,6 @@ namespace Keysight.KtS5040x.Bridge
 		private List<string> _sequence;
 		private int _burstCount = 1;
 		private bool _continuousMode;
-		private bool _halted = true;
-		private bool _busy;
-		private bool _error;
 		private string _state = "Halted";
 		private long _pc;
 
@@ -130,7 +127,7 @@ namespace Keysight.KtS5040x.Bridge
 
 		public void AbortGeneration()
 		{
-			SetStatus( true, false, false, "Halted", _pc );
+			SetStatus( "Halted", _pc );
 		}
 
 		public Int32 GetBurstCount()
@@ -148,15 +145,15 @@ namespace Keysight.KtS5040x.Bridge
 		{
 			if ( _sequence == null )
 			{
-				SetStatus( false, false, true, "Error", 0 );
+				SetStatus( "Error", 0 );
 			}
 			else if ( _continuousMode )
 			{
-				SetStatus( false, true, false, "Running", 0 );
+				SetStatus( "Running", 0 );
 			}
 			else
 			{
-				SetStatus( true, false, false, "Halted", _sequence.Count );
+				SetStatus( "Halted", _sequence.Count );
 			}
 		}
 
@@ -177,19 +174,16 @@ namespace Keysight.KtS5040x.Bridge
 
 		public int GetStatus( out bool halted, out bool busy, out bool error, out string state, out long pc )
 		{
-			halted = _halted;
-			busy = _busy;
-			error = _error;
+			halted = _state == "Halted";
+			busy = _state == "Running";
+			error = _state == "Error";
 			state = _state;
 			pc = _pc;
-			return _error ? -1 : 0;
+			return error ? -1 : 0;
 		}
 
-		private void SetStatus( bool halted, bool busy, bool error, string state, long pc )
+		private void SetStatus( string state, long pc )
 		{
-			_halted = halted;
-			_busy = busy;
-			_error = error;
 			_state = state;
 			_pc = pc;
 		}
